@@ -9,6 +9,6 @@ internal static class InstantAbility_GetCooldown_Patch
     public static void Postfix(ref Fix __result)
     {
         // Same scaling as Ability: 0 removes the cooldown and 100 leaves it unchanged.
-        __result = __result * (Fix)(long)Plugin.CooldownPercent.Value / (Fix)100L;
+        __result = __result * (Fix)Plugin.CooldownPercent.Value / (Fix)100L;
     }
 }
